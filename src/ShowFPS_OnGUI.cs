@@ -1,0 +1,52 @@
+using UnityEngine;
+
+public class ShowFPS_OnGUI : MonoBehaviour
+{
+    public float fpsMeasuringDelta = 2.0f;
+    private float timePassed;
+    private int m_FrameCount;
+    private float m_FPS;
+    private float combo;
+    private cube cubsl;
+
+    void Start()
+    {
+        timePassed = 0.0f;
+        cubsl = GameObject.Find("Cube").GetComponent<cube>();
+    }
+
+    void Update()
+    {
+        m_FrameCount = m_FrameCount + 1;
+        timePassed = timePassed + Time.deltaTime;
+        combo = GameObject.Find("Cube").GetComponent<cube>().turn - 1;
+        if (combo < 0f)
+        {
+            combo = 0;
+        }
+        if (timePassed > fpsMeasuringDelta)
+        {
+            m_FPS = m_FrameCount / timePassed;
+
+            timePassed = 0.0f;
+            m_FrameCount = 0;
+        }
+    }
+
+    void OnGUI()
+    {
+        GUIStyle fontsize = new GUIStyle();
+        fontsize.normal.background = null;//设置背景填充
+        fontsize.normal.textColor = new Color(1.0f, 0.5f, 0.0f);//设置字体颜色
+        fontsize.fontSize = 15;//字体大小
+        if (cubsl.banben == 3f)
+        {
+            GUI.Label(new Rect(Screen.width / 1.3f - 40, 00, 200, 200), "The Samsara(norlmal speed, non-death edition) - FPS: " + m_FPS, fontsize);
+        }
+        if (cubsl.banben == 4f)
+        {
+            GUI.Label(new Rect(Screen.width / 1.3f - 40, 00, 200, 200), "The Samsara(low speed, non-death edition) - FPS: " + m_FPS, fontsize);
+        }
+        GUI.Label(new Rect(0, 0, 200, 200), "Combo:" + combo, fontsize);
+    }
+}
