@@ -1,5 +1,5 @@
 /*
- * Finds the Cube at start and holds a method that copies the cube's position onto this object.
+ * Finds the Cube at start and, each physics step, copies the cube's position onto this object.
  */
 using UnityEngine;
 
@@ -13,7 +13,7 @@ public class camcontroller : MonoBehaviour {
 
     }
 	
-	void FixdUpdate ()
+	void FixedUpdate ()
     {
         transform.position = objectc.transform.position;
     }
