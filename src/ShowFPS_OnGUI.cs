@@ -41,7 +41,7 @@ public class ShowFPS_OnGUI : MonoBehaviour
         fontsize.fontSize = 15;//字体大小
         if (cubsl.banben == 3f)
         {
-            GUI.Label(new Rect(Screen.width / 1.3f - 40, 00, 200, 200), "The Samsara(norlmal speed, non-death edition) - FPS: " + m_FPS, fontsize);
+            GUI.Label(new Rect(Screen.width / 1.3f - 40, 00, 200, 200), "The Samsara(normal speed, non-death edition) - FPS: " + m_FPS, fontsize);
         }
         if (cubsl.banben == 4f)
         {

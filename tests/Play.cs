@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -18,6 +19,7 @@ static class Play
         SceneManager.scenes["test"] = () => { Host.Build(); Level(); pieces?.Invoke(); };
         SceneManager.LoadScene("test");
         Engine.Load();
+        Time.time = 0;
     }
 
     static void Level()
@@ -53,12 +55,51 @@ static class Play
         return o;
     }
 
-    // A piece with a box, a trigger unless said otherwise.
-    public static T Add<T>(string name, float x, float y, float z, bool trigger = true) where T : Component, new()
+    public static T Add<T>(string name, float x = 0, float y = 0, float z = -100, bool trigger = true) where T : Component, new()
+    {
+        return (T)Add(typeof(T), name, x, y, z, trigger);
+    }
+
+    // A piece with a box, a trigger unless said otherwise; each GameObject or Material field is
+    // filled with one made under the field's name, the objects hidden.
+    public static Component Add(Type script, string name, float x = 0, float y = 0, float z = -100, bool trigger = true)
     {
         GameObject o = Thing(name, x, y, z);
         o.AddComponent<BoxCollider>().isTrigger = trigger;
-        return o.AddComponent<T>();
+        Component c = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(o, null);
+        foreach (FieldInfo f in script.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+        {
+            if (f.FieldType == typeof(GameObject))
+            {
+                GameObject held = Thing(f.Name, 0, -13, 50);
+                held.GetComponent<MeshRenderer>().enabled = false;
+                f.SetValue(c, held);
+            }
+            if (f.FieldType == typeof(Material))
+            {
+                f.SetValue(c, new Material { name = f.Name });
+            }
+        }
+        return c;
+    }
+
+    // Puts the piece on the Cube for a frame, or takes it away for a frame.
+    public static void On(Component piece)
+    {
+        piece.transform.position = Cube.transform.position;
+        Frames(1);
+    }
+
+    public static void Off(Component piece)
+    {
+        piece.transform.position = new Vector3(0, 0, -100);
+        Frames(1);
+    }
+
+    public static void Touch(Component piece)
+    {
+        On(piece);
+        Off(piece);
     }
 
     public static void Frames(int count)
@@ -78,8 +119,8 @@ static class Play
 
     public static void Near(Vector3 expected, Vector3 actual)
     {
-        Assert.Equal(expected.x, actual.x, 0.01);
-        Assert.Equal(expected.y, actual.y, 0.01);
-        Assert.Equal(expected.z, actual.z, 0.01);
+        Assert.Equal(expected.x, actual.x, 0.001);
+        Assert.Equal(expected.y, actual.y, 0.001);
+        Assert.Equal(expected.z, actual.z, 0.001);
     }
 }
