@@ -152,8 +152,7 @@ public class CubeTests
 
     static float Entries<T>(int count) where T : Component, new()
     {
-        T piece = null;
-        Play.Scene(() => piece = Play.Add<T>("piece"));
+        T piece = Play.Piece<T>();
         for (int i = 0; i < count; i++)
         {
             Play.Touch(piece);

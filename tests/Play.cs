@@ -27,7 +27,7 @@ static class Play
         Thing("Plane", 0, -50, 0);
         foreach (string name in new[] { "Camerasan", "Camera4", "Cameraerzhuan", "Camerayizhuan", "camerauses", "camfinal" })
         {
-            Thing(name, 0, 8, -10).AddComponent<Camera>();
+            Thing(name, 0, 8, -10).AddComponent<Camera>().enabled = false;
         }
         GameObject.Find("Camera4").AddComponent<CameraFilterPack_Blur_Movie>();
         GameObject.Find("camfinal").AddComponent<camfinalshould>();
@@ -53,6 +53,19 @@ static class Play
         o.transform.position = new Vector3(x, y, z);
         o.AddComponent<MeshRenderer>();
         return o;
+    }
+
+    // A scene with one piece, away from the Cube.
+    public static T Piece<T>() where T : Component, new()
+    {
+        T piece = null;
+        Scene(() => piece = Add<T>("piece"));
+        return piece;
+    }
+
+    public static bool Shows(string camera)
+    {
+        return GameObject.Find(camera).GetComponent<Camera>().enabled;
     }
 
     public static T Add<T>(string name, float x = 0, float y = 0, float z = -100, bool trigger = true) where T : Component, new()
