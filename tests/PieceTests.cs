@@ -3,16 +3,6 @@ using Xunit;
 
 public class PieceTests
 {
-    static void Dressed(string material)
-    {
-        Material m = Resources.Load<Material>(material);
-        Assert.NotNull(m);
-        foreach (string name in new[] { "Cube", "tail01", "tail02" })
-        {
-            Assert.Same(m, GameObject.Find(name).GetComponent<MeshRenderer>().material);
-        }
-    }
-
     [Fact]
     public void TeleportsMoveTheCubeToTheirSpotWithTheirChanges()
     {
@@ -23,7 +13,7 @@ public class PieceTests
 
         Play.Touch(Play.Piece<sanmo>());
         Play.Near(new Vector3(70, -1.95f, 137.58f), Play.Cube.transform.position);
-        Dressed("materials/redcube");
+        Play.Dressed("materials/redcube");
 
         Play.Touch(Play.Piece<simo>());
         Play.Near(new Vector3(65.2655f, -3.5f, 138.1f), Play.Cube.transform.position);
@@ -32,7 +22,7 @@ public class PieceTests
         GameObject.Find("Plane").GetComponent<MeshRenderer>().enabled = false;
         Play.Touch(yi);
         Play.Near(new Vector3(0, 0, 43.15f), Play.Cube.transform.position);
-        Dressed("materials/bluecube");
+        Play.Dressed("materials/bluecube");
         Assert.Equal(3.2f, Play.Cam.camera_speed);
         Play.Near(new Vector3(0, 8 / 1.5f, -10 / 1.5f), Play.Cam.camera_to_cube);
         Assert.True(GameObject.Find("Plane").GetComponent<MeshRenderer>().enabled);
@@ -40,7 +30,7 @@ public class PieceTests
         r6yi r6 = Play.Piece<r6yi>();
         Play.Touch(r6);
         Play.Near(new Vector3(-82.5f, 0, -77.5f), Play.Cube.transform.position);
-        Dressed("materials/r6 1");
+        Play.Dressed("materials/r6 1");
         Assert.True(r6.a1.GetComponent<MeshRenderer>().enabled && r6.a5.GetComponent<MeshRenderer>().enabled);
         Assert.False(GameObject.Find("Plane").GetComponent<MeshRenderer>().enabled);
     }
@@ -118,7 +108,7 @@ public class PieceTests
         Play.Touch(momo);
         Assert.Equal(4, Play.Cam.camera_speed);
         Play.Near(new Vector3(0, 8 / 1.5f, -10 / 1.5f), Play.Cam.camera_to_cube);
-        Dressed("materials/r6");
+        Play.Dressed("materials/r6");
         Play.Near(new Vector3(0.08f, 1.01f, 1.01f), GameObject.Find("tail01").transform.localScale);
         Assert.True(momo.jiushi1.GetComponent<MeshRenderer>().enabled && momo.jiushi3.GetComponent<MeshRenderer>().enabled);
         Play.Touch(fin);

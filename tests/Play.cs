@@ -63,6 +63,21 @@ static class Play
         return piece;
     }
 
+    public static void Dressed(string material)
+    {
+        Material m = Resources.Load<Material>(material);
+        Assert.NotNull(m);
+        foreach (string name in new[] { "Cube", "tail01", "tail02" })
+        {
+            Assert.Same(m, GameObject.Find(name).GetComponent<MeshRenderer>().material);
+        }
+    }
+
+    public static bool Shown(Component piece)
+    {
+        return piece.GetComponent<MeshRenderer>().enabled;
+    }
+
     public static bool Shows(string camera)
     {
         return GameObject.Find(camera).GetComponent<Camera>().enabled;
