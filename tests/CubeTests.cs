@@ -161,11 +161,13 @@ public class CubeTests
     }
 
     [Fact]
-    public void HaloGrowsWhileHeldNearTheCubeElseShrinksToTwo()
+    public void HaloGrowsWhileHeldOrSpaseNearTheCubeElseShrinksToTwo()
     {
         Light near = null, far = null;
+        autooo auto = null;
         Play.Scene(() =>
         {
+            auto = Play.Add<autooo>("auto");
             near = Play.Add<haloo>("near", 10, 0, 0).gameObject.AddComponent<Light>();
             far = Play.Add<haloo>("far", 20, 0, 0).gameObject.AddComponent<Light>();
         });
@@ -175,6 +177,10 @@ public class CubeTests
         Assert.Equal(10, far.range);
         Play.Frames(10);
         Assert.Equal(6, near.range);
+        Assert.Equal(2, far.range);
+        Play.Touch(auto);
+        Play.Frames(1);
+        Assert.Equal(8, near.range);
         Assert.Equal(2, far.range);
     }
 }

@@ -34,6 +34,27 @@ public class SceneryTests
     }
 
     [Fact]
+    public void PiecesThatAskTheNameHeedOnlyTheCube()
+    {
+        zhuangszxia2 lift = null;
+        r12chux shown = null;
+        Play.Scene(() =>
+        {
+            lift = Play.Add<zhuangszxia2>("lift", 0, 0, 50);
+            shown = Play.Add<r12chux>("shown", 0, 0, 50, false);
+        });
+        Play.Frames(1);
+        Rigidbody ball = Play.Add<Rigidbody>("ball", 0, 0, 50, false);
+        Play.Frames(1);
+        ball.transform.position = new Vector3(0, 0, -50);
+        Play.Frames(1);
+        ball.transform.position = new Vector3(0, 0, 50);
+        Play.Frames(30);
+        Assert.Equal(-1013, lift.zhuangss.transform.position.y, 0.001);
+        Assert.False(Play.Shown(shown));
+    }
+
+    [Fact]
     public void EntriesSwapSceneryAndSinkThePlane()
     {
         r11a1d swap = null;
