@@ -34,4 +34,11 @@ public class piyixia : MonoBehaviour {
         }
        
     }
+    void OnCollisionExit(Collision e)
+    {
+        if (e.collider.name == "Cube")
+        {
+            zhongdian = 0;
+        }
+    }
 }
