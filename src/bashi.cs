@@ -1,6 +1,6 @@
 /*
- * Parks bashiii 977 units above its scene position on the first frame. Each trigger entry moves it
- * down 977, so one entry puts it back.
+ * Parks bashiii 977 units above its scene position on the first frame. The first trigger entry
+ * moves it down 977, which puts it back.
  */
 using UnityEngine;
 
@@ -25,6 +25,10 @@ public class bashi : MonoBehaviour
 
     void OnTriggerEnter()
     {
-        bashiii.transform.position = bashiii.transform.position - new Vector3(0, 977, 0);
+        if (cc == 1)
+        {
+            bashiii.transform.position = bashiii.transform.position - new Vector3(0, 977, 0);
+            cc = 2;
+        }
     }
 }

@@ -1,6 +1,6 @@
 /*
- * Single-stage form of fen01. The first frame sinks cubeee 1000, and each trigger entry lifts it
- * 997 and arms ff.
+ * Single-stage form of fen01. The first frame sinks cubeee 1000, the first trigger entry lifts it
+ * 997, and each entry arms ff.
  */
 using UnityEngine;
 
@@ -47,9 +47,12 @@ public class fenlan1 : MonoBehaviour
 
     void OnTriggerEnter()
     {
-        // The lift has no guard, so every entry adds 997. After one entry the object sits 3 units
-        // below its scene height.
-        cubeee.transform.position = cubeee.transform.position + new Vector3(0, 997, 0);
+        // dd is 0 only before the first entry, so the 997 lift happens once. That leaves the
+        // object 3 units below its scene height.
+        if (dd == 0)
+        {
+            cubeee.transform.position = cubeee.transform.position + new Vector3(0, 997, 0);
+        }
         dd = 12;
         ff = 11;
 

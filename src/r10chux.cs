@@ -1,6 +1,6 @@
 /*
- * Keeps r10 far away until triggered. The first frame offsets it 1000 on each axis; an entry
- * starts ten frames that each move it back 100, so 10 × 100 undoes the offset exactly.
+ * Keeps r10 far away until triggered. The first frame offsets it 1000 on each axis; the first
+ * entry after that starts ten frames that each move it back 100, so 10 × 100 undoes the offset exactly.
  */
 using UnityEngine;
 
@@ -29,6 +29,10 @@ public class r10chux : MonoBehaviour {
 	}
     void OnTriggerEnter()
     {
-        c = 10;
+        if (cc == 1)
+        {
+            c = 10;
+            cc = 2;
+        }
     }
 }

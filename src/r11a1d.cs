@@ -30,6 +30,10 @@ public class r11a1d : MonoBehaviour
     {
         si.transform.position = new Vector3(999, 999, 999);
         sr.transform.position = new Vector3(999, 999, 999);
-        a12.transform.position = a12.transform.position - new Vector3(999, 999, 999);
+        if (cc == 1)
+        {
+            a12.transform.position = a12.transform.position - new Vector3(999, 999, 999);
+            cc = 2;
+        }
     }
 }

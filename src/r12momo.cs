@@ -37,7 +37,8 @@ public class r12momo : MonoBehaviour
     }
     private void OnTriggerEnter()
     {
-        r13tri.transform.position =r13tri.transform.position - new Vector3(777, 777, 777);
+        if (cc == 1)
+        { r13tri.transform.position =r13tri.transform.position - new Vector3(777, 777, 777); cc = 2; }
 
         CubeI.GetComponent<MeshRenderer>().material = bluecub;
         tail2.GetComponent<MeshRenderer>().material = bluecub;

@@ -58,8 +58,11 @@ public class r13 : MonoBehaviour
     private void OnTriggerEnter()
     { 
         cubee.transform.eulerAngles = new Vector3(0, 180, 0);
-        r1f3.transform.position = r1f3.transform.position - new Vector3(999,999,999);
-        r13tt.transform.position = r13tt.transform.position - new Vector3(999, 999, 999);
+        if (cc == 1)
+        { r1f3.transform.position = r1f3.transform.position - new Vector3(999,999,999);
+            r13tt.transform.position = r13tt.transform.position - new Vector3(999, 999, 999);
+            cc = 2;
+        }
         t12zou.transform.position = t12zou.transform.position - new Vector3(888,888,888);
         rd02.transform.position = rd02.transform.position - new Vector3(888,888,888);
 

@@ -32,7 +32,10 @@ public class r6start : MonoBehaviour
     private void OnTriggerEnter()
     {
         c = 1f;
-        rstart = 1f;
+        if (rstart == 0)
+        {
+            rstart = 1f;
+        }
     }
 
 }

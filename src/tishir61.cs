@@ -20,6 +20,7 @@ public class tishir61 : MonoBehaviour
     private void OnTriggerEnter()
     {
         TT.transform.position = TT.transform.position + new Vector3(0, 1000, 0);
-        TT2.transform.position=TT2.transform.position - new Vector3(0, 1000, 0);
+        if (a == 12)
+        { TT2.transform.position=TT2.transform.position - new Vector3(0, 1000, 0); a = 13; }
     }
 }

@@ -50,7 +50,10 @@ public class zhuangszshang1 : MonoBehaviour
     }
     private void OnTriggerEnter()
     {
-        zhuangss.transform.position = zhuangss.transform.position + new Vector3(0, 996, 0);
+        if (dd == 0f)
+        {
+            zhuangss.transform.position = zhuangss.transform.position + new Vector3(0, 996, 0);
+        }
         dd = 12f;
         ff = 11f;
     }

@@ -49,7 +49,10 @@ public class zhuangszxia1 : MonoBehaviour
     }
     private void OnTriggerEnter()
     {
-        zhuangss.transform.position = zhuangss.transform.position + new Vector3(0, 998, 0);
+        if (dd == 0f)
+        {
+            zhuangss.transform.position = zhuangss.transform.position + new Vector3(0, 998, 0);
+        }
         dd = 12f;
         ff = 11f;
     }

@@ -61,7 +61,7 @@ public class zhuangszxia2 : MonoBehaviour
                 zhuangss.transform.position = zhuangss.transform.position + new Vector3(0, 998, 0);
 
             }
-            else
+            else if (gg == 0)
             {
                 gg = 1;
             }

@@ -173,5 +173,7 @@ public class PieceTests
         Assert.True(Play.Shows("camerauses"));
         Play.Frames(300);
         Play.Near(new Vector3(0, 20, -20), GameObject.Find("camerauses").transform.position);
+        Play.Touch(piece);
+        Play.Near(new Vector3(0, -1, 30), GameObject.Find("road13").transform.position);
     }
 }

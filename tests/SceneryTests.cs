@@ -6,18 +6,28 @@ public class SceneryTests
 {
     [Theory]
     [InlineData(typeof(bashi), "bashiii", 1, -13)]
+    [InlineData(typeof(bashi), "bashiii", 2, -13)]
     [InlineData(typeof(r10chux), "r10", 1, -13)]
+    [InlineData(typeof(r10chux), "r10", 2, -13)]
     [InlineData(typeof(r11a1d), "a12", 1, -13)]
+    [InlineData(typeof(r11a1d), "a12", 2, -13)]
     [InlineData(typeof(tishir61), "TT2", 1, -13)]
+    [InlineData(typeof(tishir61), "TT2", 2, -13)]
     [InlineData(typeof(r12momo), "r13tri", 1, -13)]
+    [InlineData(typeof(r12momo), "r13tri", 2, -13)]
     [InlineData(typeof(r6start), "r6", 1, -13)]
+    [InlineData(typeof(r6start), "r6", 2, -13)]
     [InlineData(typeof(fen01), "zhuangss", 1, -17.1)]
     [InlineData(typeof(fen01), "zhuangss", 2, -11.1)]
     [InlineData(typeof(fenlan1), "cubeee", 1, -16.6)]
+    [InlineData(typeof(fenlan1), "cubeee", 2, -16.6)]
     [InlineData(typeof(zhuangszshang1), "zhuangss", 1, -17)]
+    [InlineData(typeof(zhuangszshang1), "zhuangss", 2, -17)]
     [InlineData(typeof(zhuangszxia1), "zhuangss", 1, -17)]
+    [InlineData(typeof(zhuangszxia1), "zhuangss", 2, -17)]
     [InlineData(typeof(zhuangszshang2), "zhuangss", 1, -1013)]
     [InlineData(typeof(zhuangszxia2), "zhuangss", 2, -17)]
+    [InlineData(typeof(zhuangszxia2), "zhuangss", 4, -17)]
     public void SceneryKeptAwayUntilTheCubeComes(Type script, string field, int entries, float settled)
     {
         Component piece = null;
