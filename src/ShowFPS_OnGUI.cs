@@ -19,7 +19,7 @@ public class ShowFPS_OnGUI : MonoBehaviour
     {
         m_FrameCount = m_FrameCount + 1;
         timePassed = timePassed + Time.deltaTime;
-        combo = GameObject.Find("Cube").GetComponent<cube>().turn - 1;
+        combo = cubsl.turn - 1;
         if (combo < 0f)
         {
             combo = 0;
@@ -41,11 +41,11 @@ public class ShowFPS_OnGUI : MonoBehaviour
         fontsize.fontSize = 15;//字体大小
         if (cubsl.banben == 3f)
         {
-            GUI.Label(new Rect(Screen.width / 1.3f - 40, 00, 200, 200), "The Samsara(normal speed, non-death edition) - FPS: " + m_FPS, fontsize);
+            GUI.Label(new Rect(Screen.width / 1.3f - 40, 0, 200, 200), "The Samsara(normal speed, non-death edition) - FPS: " + m_FPS, fontsize);
         }
         if (cubsl.banben == 4f)
         {
-            GUI.Label(new Rect(Screen.width / 1.3f - 40, 00, 200, 200), "The Samsara(low speed, non-death edition) - FPS: " + m_FPS, fontsize);
+            GUI.Label(new Rect(Screen.width / 1.3f - 40, 0, 200, 200), "The Samsara(low speed, non-death edition) - FPS: " + m_FPS, fontsize);
         }
         GUI.Label(new Rect(0, 0, 200, 200), "Combo:" + combo, fontsize);
     }

@@ -32,7 +32,7 @@ public class cube : MonoBehaviour
             {
                 turn++;
             }
-            if (Input.GetMouseButtonDown(0)) { turn++; };
+            if (Input.GetMouseButtonDown(0)) { turn++; }
         }
         // Speed and start position can only change while turn is 0, before the cube moves.
         if (turn == 0)

@@ -10,8 +10,7 @@ public class r4r5 : MonoBehaviour
     {
         if (b != 0)
         {
-            Vector3 vec3_Ref = r4.transform.position;
-            if (vec3_Ref.y < -4.7f)
+            if (r4.transform.position.y < -4.7f)
             {
                 r4.transform.position = new Vector3(0, 0.02f, 0) + r4.transform.position;
             }

@@ -56,9 +56,9 @@ public class r6z1z2 : MonoBehaviour
        if(k!= cusri.turn)
         {
             if (cusri.turn % 2 == 0)
-            { Instantiate(thi, cubeI.transform.position + Vector3.right * 15 + Vector3.right * (float)Random.Range(0, 10) + new Vector3(0, (float)Random.Range(-10, 10), 0), thi.transform.rotation); }
+            { Instantiate(thi, cubeI.transform.position + Vector3.right * 15 + Vector3.right * Random.Range(0, 10) + new Vector3(0, Random.Range(-10, 10), 0), thi.transform.rotation); }
             else
-            { Instantiate(thi, cubeI.transform.position + Vector3.forward * 15 + Vector3.forward * (float)Random.Range(0, 10) + new Vector3(0, (float)Random.Range(-10, 10), 0), thi.transform.rotation); }
+            { Instantiate(thi, cubeI.transform.position + Vector3.forward * 15 + Vector3.forward * Random.Range(0, 10) + new Vector3(0, Random.Range(-10, 10), 0), thi.transform.rotation); }
         }
         k = cusri.turn;
     }

@@ -37,8 +37,7 @@ public class r6z3chuxian : MonoBehaviour
             if(t%2==0)
             {
                 this.gameObject.transform.position =this.gameObject.transform.position + new Vector3(-0.2f, 0, 0);
-                Vector3 ae = this.gameObject.transform.localScale;
-                 if (ae.x > 0  )
+                if (this.gameObject.transform.localScale.x > 0)
                 {
                     this.gameObject.transform.localScale= this.gameObject.transform.localScale - new Vector3(0.03f, 0.03f, 0.03f);
                 }

@@ -22,9 +22,8 @@ public class r8main : MonoBehaviour
     {
         if (e.collider.name == "Cube")
         {
-            Material l = lea;
-            l.color = Resources.Load<Material>("materials/r9main").color;
-            this.gameObject.GetComponent<MeshRenderer>().material = l;
+            lea.color = Resources.Load<Material>("materials/r9main").color;
+            this.gameObject.GetComponent<MeshRenderer>().material = lea;
             this.gameObject.GetComponent<r8main>().enabled = false;
         }
     }
@@ -41,10 +40,9 @@ public class r8main : MonoBehaviour
             
         }
 
-        if (GameObject.Find("Cube").GetComponent<bianliang>().r8 == 1)
+        if (cubee.GetComponent<bianliang>().r8 == 1)
         {
-            Vector3 tt= cubee.transform.position;
-            if (Mathf.Abs(tt.x - oldposi.x) + Mathf.Abs(cubee.transform.position.z - oldposi.z) < 40)
+            if (Mathf.Abs(cubee.transform.position.x - oldposi.x) + Mathf.Abs(cubee.transform.position.z - oldposi.z) < 40)
             { t = 1; }
         }
         if (t == 1 && n != 0)

@@ -21,9 +21,9 @@ public class sishi : MonoBehaviour
         if (e.collider.name == "Cube")
         {
             if(Random.Range(1,3)==1)
-            { sishig.transform.position = cubeI.transform.position + Vector3.right * 10 + Vector3.right * (float)Random.Range(0, 5) + new Vector3(0, (float)Random.Range(3, 7), 0); }
+            { sishig.transform.position = cubeI.transform.position + Vector3.right * 10 + Vector3.right * Random.Range(0, 5) + new Vector3(0, Random.Range(3, 7), 0); }
             else
-            { sishig.transform.position = cubeI.transform.position + Vector3.forward * 10 + Vector3.forward * (float)Random.Range(0, 5) + new Vector3(0, (float)Random.Range(3,7), 0); }
+            { sishig.transform.position = cubeI.transform.position + Vector3.forward * 10 + Vector3.forward * Random.Range(0, 5) + new Vector3(0, Random.Range(3,7), 0); }
             sishig.transform.localEulerAngles= new Vector3(Random.Range(0, 90), Random.Range(0, 90), Random.Range(0, 90));
         }
     }

@@ -36,8 +36,7 @@ public class yilu : MonoBehaviour
         }
         if (xiao != 0)
         {
-            Vector3 vec3_Ref = tf.localScale;
-            if (vec3_Ref.x > a + 0.1f)
+            if (tf.localScale.x > a + 0.1f)
             {
                 if (tf.localScale.z > c + 0.1f)
                 {

@@ -28,8 +28,7 @@ public class zhuangszshang2 : MonoBehaviour
         }
         if (gg == 2 && ff != 0 && dd != 0)
         {
-            Vector3 vec3_Ref = zhuangss.transform.position;
-            if (vec3_Ref.y < -16.5f)
+            if (zhuangss.transform.position.y < -16.5f)
             {
                 zhuangss.transform.position = zhuangss.transform.position + new Vector3(0, 0.8f, 0);
             }
