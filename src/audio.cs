@@ -6,24 +6,24 @@ using UnityEngine;
 
 public class audio : MonoBehaviour
 {
-    private cube cubesci;
+    private cube cubescript;
 	// Use this for initialization
 	void Start () {
-        cubesci = gameObject.GetComponent<cube>();
+        cubescript = gameObject.GetComponent<cube>();
     }
 
 	// Update is called once per frame
 	void Update () {
 		// Setting enabled again when the source is already on changes nothing, so later clicks
 		// leave it as it is.
-		if(Input.GetMouseButtonDown(0)&&cubesci.banben==4)
+		if(Input.GetMouseButtonDown(0)&&cubescript.banben==4)
         {
             GetComponent<AudioSource>().enabled = true;
 
         }
         if (Input.GetKeyDown(KeyCode.Space))
         {
-            if (cubesci.banben == 4)
+            if (cubescript.banben == 4)
             {
                 GetComponent<AudioSource>().enabled = true;
             }

@@ -5,26 +5,26 @@
 using UnityEngine;
 
 public class audio2 : MonoBehaviour {
-    private cube cubesci;
+    private cube cubescript;
     private GameObject cube;
 	// Use this for initialization
 	void Start () {
         // The Cube object and its cube component are looked up once here, so Update can read
         // banben every frame.
         cube = GameObject.Find("Cube");
-        cubesci = cube.GetComponent<cube>();
+        cubescript = cube.GetComponent<cube>();
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		 if(Input.GetMouseButtonDown(0)&&cubesci.banben==3)
+		 if(Input.GetMouseButtonDown(0)&&cubescript.banben==3)
         {
             GetComponent<AudioSource>().enabled = true;
 
         }
         if (Input.GetKeyDown(KeyCode.Space))
         {
-            if (cubesci.banben == 3)
+            if (cubescript.banben == 3)
             {
                 GetComponent<AudioSource>().enabled = true;
             }

@@ -6,13 +6,13 @@ using UnityEngine;
 
 public class audio3 : MonoBehaviour
 {
-    private cube cubesci;
+    private cube cubescript;
     private GameObject cube;
     // Use this for initialization
     void Start()
     {
         cube = GameObject.Find("Cube");
-        cubesci = cube.GetComponent<cube>();
+        cubescript = cube.GetComponent<cube>();
     }
 
     // Update is called once per frame
@@ -20,14 +20,14 @@ public class audio3 : MonoBehaviour
     {
         // Click and Space are checked separately, so either input alone is enough to turn the
         // source on.
-        if (Input.GetMouseButtonDown(0) && cubesci.banben == 6)
+        if (Input.GetMouseButtonDown(0) && cubescript.banben == 6)
         {
             GetComponent<AudioSource>().enabled = true;
 
         }
         if (Input.GetKeyDown(KeyCode.Space))
         {
-            if (cubesci.banben == 6)
+            if (cubescript.banben == 6)
             {
                 GetComponent<AudioSource>().enabled = true;
             }

@@ -7,8 +7,8 @@ using UnityEngine;
 public class bianliang : MonoBehaviour
 {
     public float r8;
-    private float tempp;
-    private float r8f;
+    private float frame;
+    private float r8frame;
     // Use this for initialization
     void Start()
     {
@@ -18,14 +18,14 @@ public class bianliang : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        tempp++;
+        frame++;
         if (r8 == 1)
         {
-            if (r8f ==tempp-1)
+            if (r8frame ==frame-1)
             {
                 r8 = 0;
             }
-            r8f = tempp;
+            r8frame = frame;
         }
     }
 }

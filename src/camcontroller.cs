@@ -4,17 +4,17 @@
 using UnityEngine;
 
 public class camcontroller : MonoBehaviour {
-    private GameObject objectc;
+    private GameObject CubeI;
 	// Use this for initialization
 	void Start () {
 
-        objectc = GameObject.Find("Cube");
+        CubeI = GameObject.Find("Cube");
 
 
     }
 	
 	void FixedUpdate ()
     {
-        transform.position = objectc.transform.position;
+        transform.position = CubeI.transform.position;
     }
 }

@@ -19,9 +19,9 @@ public class camera : MonoBehaviour {
 	
 	void FixedUpdate ()
     {
-        Vector3 target_corrdinates = camerasview.transform.position + camera_to_cube;
+        Vector3 target_coordinates = camerasview.transform.position + camera_to_cube;
         // Example: with camera_speed 3 and a 0.02 s step, the camera closes 6% of the remaining
         // gap each tick.
-        transform.position = Vector3.Lerp(transform.position, target_corrdinates, camera_speed * Time.deltaTime);
+        transform.position = Vector3.Lerp(transform.position, target_coordinates, camera_speed * Time.deltaTime);
     }
 }

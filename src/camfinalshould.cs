@@ -19,9 +19,9 @@ public class camfinalshould : MonoBehaviour {
 	
 	void FixedUpdate ()
     {
-        Vector3 target_corrdinates = camerasview.transform.position + camera_to_cube;
+        Vector3 target_coordinates = camerasview.transform.position + camera_to_cube;
         // The lerp factor is camera_speed times the step. At speed 0.3 after finalcamm, the camera
         // trails far behind.
-        transform.position = Vector3.Lerp(transform.position, target_corrdinates, camera_speed * Time.deltaTime);
+        transform.position = Vector3.Lerp(transform.position, target_coordinates, camera_speed * Time.deltaTime);
     }
 }

@@ -7,11 +7,11 @@ using UnityEngine;
 public class fenlan02 : MonoBehaviour
 {
     public GameObject cubeee;
-    private Material coloer;
+    private Material material;
     // Use this for initialization
     void Start()
     {
-        coloer = Resources.Load<Material>("materials/purple");
+        material = Resources.Load<Material>("materials/purple");
     }
 
     // Update is called once per frame
@@ -24,7 +24,7 @@ public class fenlan02 : MonoBehaviour
     /// </summary>
     void OnTriggerEnter()
     {
-        cubeee.GetComponent<MeshRenderer>().material = coloer;
+        cubeee.GetComponent<MeshRenderer>().material = material;
     }
     void OnTriggerStay()
     {

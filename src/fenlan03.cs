@@ -7,11 +7,11 @@ using UnityEngine;
 public class fenlan03 : MonoBehaviour
 {
     public GameObject cubeee;
-    private Material coloer;
+    private Material material;
     // Use this for initialization
     void Start()
     {
-        coloer = Resources.Load<Material>("materials/black");
+        material = Resources.Load<Material>("materials/black");
     }
 
     // Update is called once per frame
@@ -20,11 +20,11 @@ public class fenlan03 : MonoBehaviour
 
     }
     /// <summary>
-    /// The load happens in Start, so coloer is ready before any trigger fires.
+    /// The load happens in Start, so material is ready before any trigger fires.
     /// </summary>
     void OnTriggerEnter()
     {
-        cubeee.GetComponent<MeshRenderer>().material = coloer;
+        cubeee.GetComponent<MeshRenderer>().material = material;
     }
     void OnTriggerStay()
     {

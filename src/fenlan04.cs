@@ -7,11 +7,11 @@ using UnityEngine;
 public class fenlan04 : MonoBehaviour
 {
     public GameObject cubeee;
-    private Material coloer;
+    private Material material;
     // Use this for initialization
     void Start()
     {
-        coloer = Resources.Load<Material>("materials/white");
+        material = Resources.Load<Material>("materials/white");
     }
 
     // Update is called once per frame
@@ -23,7 +23,7 @@ public class fenlan04 : MonoBehaviour
 
     void OnTriggerEnter()
     {
-        cubeee.GetComponent<MeshRenderer>().material = coloer;
+        cubeee.GetComponent<MeshRenderer>().material = material;
 
     }
 }

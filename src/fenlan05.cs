@@ -7,11 +7,11 @@ using UnityEngine;
 public class fenlan05 : MonoBehaviour
 {
     public GameObject cubeee;
-    private Material coloer;
+    private Material material;
     // Use this for initialization
     void Start()
     {
-        coloer = Resources.Load<Material>("materials/purple");
+        material = Resources.Load<Material>("materials/purple");
 
     }
 
@@ -22,7 +22,7 @@ public class fenlan05 : MonoBehaviour
     }
     void OnTriggerEnter()
     {
-        cubeee.GetComponent<MeshRenderer>().material = coloer;
+        cubeee.GetComponent<MeshRenderer>().material = material;
 
     }
 }

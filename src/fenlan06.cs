@@ -7,11 +7,11 @@ using UnityEngine;
 public class fenlan06 : MonoBehaviour
 {
     public GameObject cubeee;
-    private Material coloer;
+    private Material material;
     // Use this for initialization
     void Start()
     {
-        coloer = Resources.Load<Material>("materials/tianlan");
+        material = Resources.Load<Material>("materials/tianlan");
 
     }
 
@@ -22,7 +22,7 @@ public class fenlan06 : MonoBehaviour
     }
     void OnTriggerEnter()
     {
-        cubeee.GetComponent<MeshRenderer>().material = coloer;
+        cubeee.GetComponent<MeshRenderer>().material = material;
 
     }
 }

@@ -7,11 +7,11 @@ using UnityEngine;
 public class fenlan07 : MonoBehaviour
 {
     public GameObject cubeee;
-    private Material coloer;
+    private Material material;
     // Use this for initialization
     void Start()
     {
-        coloer = Resources.Load<Material>("materials/black");
+        material = Resources.Load<Material>("materials/black");
     }
 
 
@@ -21,7 +21,7 @@ public class fenlan07 : MonoBehaviour
     }
     void OnTriggerEnter()
     {
-        cubeee.GetComponent<MeshRenderer>().material = coloer;
+        cubeee.GetComponent<MeshRenderer>().material = material;
 
     }
 }

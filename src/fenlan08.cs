@@ -7,12 +7,12 @@ using UnityEngine;
 public class fenlan08 : MonoBehaviour
 {
     public GameObject cubeee;
-    private Material coloer;
+    private Material material;
     private float cc;
     // Use this for initialization
     void Start()
     {
-        coloer = Resources.Load<Material>("materials/white");
+        material = Resources.Load<Material>("materials/white");
     }
 
 
@@ -22,7 +22,7 @@ public class fenlan08 : MonoBehaviour
     }
     void OnTriggerEnter()
     {
-        cubeee.GetComponent<MeshRenderer>().material = coloer;
+        cubeee.GetComponent<MeshRenderer>().material = material;
         cc = 12313;
 
     }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class haloo : MonoBehaviour
 {
     private GameObject layer;
-    private Light rendsetting;
+    private Light halo;
     private GameObject CubeI;
     private cube cubescript;
     private Transform cube_tf;
@@ -12,7 +12,7 @@ public class haloo : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        rendsetting = this.gameObject.GetComponent<Light>();
+        halo = this.gameObject.GetComponent<Light>();
         CubeI = GameObject.Find("Cube");
         cubescript = CubeI.GetComponent<cube>();
         cube_tf = CubeI.GetComponent<Transform>();
@@ -26,14 +26,14 @@ public class haloo : MonoBehaviour
         {
                if (  distance < 170)
             {
-            rendsetting.range += 1.5f;
+            halo.range += 1.5f;
             }
         }
         else
         {
-            if (rendsetting.range > 2)
+            if (halo.range > 2)
             {
-                rendsetting.range -= 1f;
+                halo.range -= 1f;
             }
         }
     }

@@ -8,19 +8,19 @@ public class r10colorchange : MonoBehaviour {
     private GameObject CubeI;
     private GameObject tail1;
     private GameObject tail2;
-    private Material bluecub;
+    private Material purplecub;
 	// Use this for initialization
 	void Start () {
         CubeI = GameObject.Find("Cube");
         tail1 = GameObject.Find("tail01");
         tail2 = GameObject.Find("tail02");
-        bluecub = Resources.Load<Material>("materials/purple");
+        purplecub = Resources.Load<Material>("materials/purple");
     }
 
     void OnTriggerEnter()
     {
-        CubeI.GetComponent<MeshRenderer>().material = bluecub ;
-        tail2.GetComponent<MeshRenderer>().material = bluecub;
-        tail1.GetComponent<MeshRenderer>().material = bluecub;
+        CubeI.GetComponent<MeshRenderer>().material = purplecub ;
+        tail2.GetComponent<MeshRenderer>().material = purplecub;
+        tail1.GetComponent<MeshRenderer>().material = purplecub;
     }
 }

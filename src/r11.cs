@@ -16,7 +16,7 @@ public class r11 : MonoBehaviour {
     private float cubt;
     private float tu;
     private float ci;
-    private cube cubsci;
+    private cube cubescript;
     private float ti;
     public GameObject qishi;
     private GameObject cubee;
@@ -31,7 +31,7 @@ public class r11 : MonoBehaviour {
     public Material ju;
     // Use this for initialization
     void Start () {
-        cubsci = GameObject.Find("Cube").GetComponent<cube>();
+        cubescript = GameObject.Find("Cube").GetComponent<cube>();
         cubee = GameObject.Find("Cube");
         czw = GameObject.Find("road01/canzhaowu");
         pss = GameObject.Find("other/PS1");
@@ -40,7 +40,7 @@ public class r11 : MonoBehaviour {
     {
         // cubt holds the turn count that last produced a burst, so only one burst spawns per turn
         // change. f is cleared 48 turns after entry, which ends the bursts.
-        if (f == 1 && cubt!=cubsci.turn)
+        if (f == 1 && cubt!=cubescript.turn)
         {
             // With int arguments Random.Range excludes its maximum, so j is 1 to 7, one per
             // material field.
@@ -76,16 +76,16 @@ public class r11 : MonoBehaviour {
             // The material is set on the PS1 renderer itself before copying, so each spawned copy
             // carries the chosen material.
             Instantiate(pss, cubee.transform.position, pss.transform.rotation);
-            cubt = cubsci.turn;
+            cubt = cubescript.turn;
         }
         if (c == 1)
         {
             // Example: entry at turn 10 sets tu to 10. At turn 14 the cube shifts and tu becomes
             // 14, and after the twelfth shift at turn 58 c becomes 2 and shifting stops.
-            if (tu == cubsci.turn - 4)
+            if (tu == cubescript.turn - 4)
             {
                 cubee.transform.position = cubee.transform.position - new Vector3(25, 0, 30);
-                tu = cubsci.turn;
+                tu = cubescript.turn;
                 ci++;
             }
             if(ci==12)
@@ -99,15 +99,15 @@ public class r11 : MonoBehaviour {
             {
                 // The z offset from the marker shrinks as the speed value rises: 53 for 3, 36 for
                 // 4 and 20.5 for 6. x always gets +20 and y is kept.
-                if (cubsci.banben == 3)
+                if (cubescript.banben == 3)
                 {
                     cubee.transform.position = new Vector3(czw.transform.position.x + 20, cubee.transform.position.y, czw.transform.position.z + 53);
                 }
-                if (cubsci.banben == 4)
+                if (cubescript.banben == 4)
                 {
                     cubee.transform.position = new Vector3(czw.transform.position.x + 20, cubee.transform.position.y, czw.transform.position.z + 36);
                 }
-                if (cubsci.banben == 6)
+                if (cubescript.banben == 6)
                 {
                     cubee.transform.position = new Vector3(czw.transform.position.x + 20, cubee.transform.position.y, czw.transform.position.z + 20.5f);
                 }
@@ -115,13 +115,13 @@ public class r11 : MonoBehaviour {
             }
             // d set here is used on the next physics step. While the turn count stays at ti+48, d
             // is set again every step, so the snap repeats until the next turn.
-            if (ti == cubsci.turn - 48)
+            if (ti == cubescript.turn - 48)
             {
                 d = 1;
                 f = 0;
             }
             // Fifty-seven turns after entry, the wuchufaa component on this object is disabled.
-            if(ti==cubsci.turn-57)
+            if(ti==cubescript.turn-57)
             {
                 gameObject.GetComponent<wuchufaa>().enabled = false;
             }
@@ -133,8 +133,8 @@ public class r11 : MonoBehaviour {
         e = 1;
         qishi.GetComponent<MeshRenderer>().enabled = true;
         f = 1;
-        tu = cubsci.turn;
-        ti = cubsci.turn;
+        tu = cubescript.turn;
+        ti = cubescript.turn;
         // At entry the cube moves by (-5.5, -12, -35) on top of its current position.
         cubee.transform.position = cubee.transform.position - new Vector3(5.5f, 12, 35);
     }

@@ -10,7 +10,7 @@ public class r12momo : MonoBehaviour
     private camera CAM;
     private GameObject planee;
 
-    private Material bluecub;
+    private Material r6cub;
 
     private float cc;
     public GameObject jiushi1;
@@ -26,7 +26,7 @@ public class r12momo : MonoBehaviour
         CAM = GameObject.Find("Camera").GetComponent<camera>();
         planee = GameObject.Find("Plane"); 
 
-        bluecub = Resources.Load<Material>("materials/r6");
+        r6cub = Resources.Load<Material>("materials/r6");
     }
 
     // Update is called once per frame
@@ -40,9 +40,9 @@ public class r12momo : MonoBehaviour
         if (cc == 1)
         { r13tri.transform.position =r13tri.transform.position - new Vector3(777, 777, 777); cc = 2; }
 
-        CubeI.GetComponent<MeshRenderer>().material = bluecub;
-        tail2.GetComponent<MeshRenderer>().material = bluecub;
-        tail1.GetComponent<MeshRenderer>().material = bluecub;
+        CubeI.GetComponent<MeshRenderer>().material = r6cub;
+        tail2.GetComponent<MeshRenderer>().material = r6cub;
+        tail1.GetComponent<MeshRenderer>().material = r6cub;
         
         tail1.transform.localScale = new Vector3(0.08f, 1.01f, 1.01f);
         tail2.transform.localScale = new Vector3(1.01f, 1.01f, 0.08f);

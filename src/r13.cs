@@ -3,8 +3,8 @@ using UnityEngine;
 public class r13 : MonoBehaviour
 {
     private GameObject cubee;
-    private GameObject r1f3;
-    private GameObject rd02;
+    private GameObject road13;
+    private GameObject road02;
     public GameObject r13tt;
     public GameObject t12zou;
     public GameObject r13tri;
@@ -15,7 +15,7 @@ public class r13 : MonoBehaviour
     private camera CAM;
     private GameObject planee;
 
-    private Material bluecub;
+    private Material r6cub;
 
     private GameObject camuse;
     private GameObject camtar;
@@ -25,8 +25,8 @@ public class r13 : MonoBehaviour
     void Start()
     {
         cubee = GameObject.Find("Cube");
-        r1f3 = GameObject.Find("road13");
-        rd02 = GameObject.Find("road02");
+        road13 = GameObject.Find("road13");
+        road02 = GameObject.Find("road02");
 
         CubeI = GameObject.Find("Cube");
         tail1 = GameObject.Find("tail01");
@@ -34,7 +34,7 @@ public class r13 : MonoBehaviour
 
         CAM = GameObject.Find("Camera").GetComponent<camera>();
         planee = GameObject.Find("Plane");
-        bluecub = Resources.Load<Material>("materials/r6");
+        r6cub = Resources.Load<Material>("materials/r6");
 
         camuse = GameObject.Find("camerauses");
         camtar = GameObject.Find("camfinal");
@@ -44,7 +44,7 @@ public class r13 : MonoBehaviour
     void Update()
     {
         if (cc == 0)
-        { r1f3.transform.position = r1f3.transform.position + new Vector3(999, 999, 999);
+        { road13.transform.position = road13.transform.position + new Vector3(999, 999, 999);
             r13tt.transform.position = r13tt.transform.position + new Vector3(999, 999, 999); 
             cc = 1; 
         }
@@ -59,12 +59,12 @@ public class r13 : MonoBehaviour
     { 
         cubee.transform.eulerAngles = new Vector3(0, 180, 0);
         if (cc == 1)
-        { r1f3.transform.position = r1f3.transform.position - new Vector3(999,999,999);
+        { road13.transform.position = road13.transform.position - new Vector3(999,999,999);
             r13tt.transform.position = r13tt.transform.position - new Vector3(999, 999, 999);
             cc = 2;
         }
         t12zou.transform.position = t12zou.transform.position - new Vector3(888,888,888);
-        rd02.transform.position = rd02.transform.position - new Vector3(888,888,888);
+        road02.transform.position = road02.transform.position - new Vector3(888,888,888);
 
         CAM.camera_to_cube = CAM.camera_to_cube * 2;
 

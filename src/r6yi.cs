@@ -5,7 +5,7 @@ public class r6yi : MonoBehaviour
     private GameObject CubeI;
     private GameObject tail1;
     private GameObject tail2;
-    private Material bluecub;
+    private Material r6cub;
     public GameObject a1;
     public GameObject a2;
     public GameObject a3;
@@ -19,15 +19,15 @@ public class r6yi : MonoBehaviour
         tail1 = GameObject.Find("tail01");
         tail2 = GameObject.Find("tail02");
 
-        bluecub = Resources.Load<Material>("materials/r6 1");
+        r6cub = Resources.Load<Material>("materials/r6 1");
         pl = GameObject.Find("Plane");
     }
     private void OnTriggerEnter()
     {
         CubeI.transform.position = CubeI.transform.position - new Vector3(82.5f,0,77.5f);
-        CubeI.GetComponent<MeshRenderer>().material = bluecub;
-        tail2.GetComponent<MeshRenderer>().material = bluecub;
-        tail1.GetComponent<MeshRenderer>().material = bluecub;
+        CubeI.GetComponent<MeshRenderer>().material = r6cub;
+        tail2.GetComponent<MeshRenderer>().material = r6cub;
+        tail1.GetComponent<MeshRenderer>().material = r6cub;
         a2.GetComponent<MeshRenderer>().enabled = true;
         a4.GetComponent<MeshRenderer>().enabled = true;
         a5.GetComponent<MeshRenderer>().enabled = true;

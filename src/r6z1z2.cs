@@ -21,7 +21,7 @@ public class r6z1z2 : MonoBehaviour
     public Renderer ren;
 
     private GameObject cubeI;
-    private cube cusri;
+    private cube cubescript;
     
     private float k;
   
@@ -33,7 +33,7 @@ public class r6z1z2 : MonoBehaviour
         ren = thi.GetComponent<Renderer>();
 
          cubeI = GameObject.Find("Cube");
-         cusri = cubeI.GetComponent<cube>();
+         cubescript = cubeI.GetComponent<cube>();
     }
 
     // Update is called once per frame
@@ -53,13 +53,13 @@ public class r6z1z2 : MonoBehaviour
     }
     private void OnTriggerStay()
     {
-       if(k!= cusri.turn)
+       if(k!= cubescript.turn)
         {
-            if (cusri.turn % 2 == 0)
+            if (cubescript.turn % 2 == 0)
             { Instantiate(thi, cubeI.transform.position + Vector3.right * 15 + Vector3.right * Random.Range(0, 10) + new Vector3(0, Random.Range(-10, 10), 0), thi.transform.rotation); }
             else
             { Instantiate(thi, cubeI.transform.position + Vector3.forward * 15 + Vector3.forward * Random.Range(0, 10) + new Vector3(0, Random.Range(-10, 10), 0), thi.transform.rotation); }
         }
-        k = cusri.turn;
+        k = cubescript.turn;
     }
 }

@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class r6z3 : MonoBehaviour
 {
-    private cube cubescri;
+    private cube cubescript;
     private GameObject cubee;
     private GameObject CubeI;
     private GameObject tail1;
     private GameObject tail2;
 
-    private Material bluecub;
+    private Material gouxiancub;
 
     private camera CAM;
     // Start is called before the first frame update
@@ -16,12 +16,12 @@ public class r6z3 : MonoBehaviour
     {
       
         cubee = GameObject.Find("Cube");
-        cubescri = cubee.GetComponent<cube>();
+        cubescript = cubee.GetComponent<cube>();
         CubeI = GameObject.Find("Cube");
         tail1 = GameObject.Find("tail01");
         tail2 = GameObject.Find("tail02");
 
-        bluecub = Resources.Load<Material>("materials/r6z3gouxian");
+        gouxiancub = Resources.Load<Material>("materials/r6z3gouxian");
         CAM = GameObject.Find("Camera").GetComponent<camera>();
     }
 
@@ -32,8 +32,8 @@ public class r6z3 : MonoBehaviour
     }
     private void OnTriggerEnter()
     {
-        cubescri.banben = cubescri.banben + cubescri.banben;
-        CubeI.GetComponent<MeshRenderer>().material = bluecub;
+        cubescript.banben = cubescript.banben + cubescript.banben;
+        CubeI.GetComponent<MeshRenderer>().material = gouxiancub;
         tail2.GetComponent<MeshRenderer>().enabled = false;
         tail1.GetComponent<MeshRenderer>().enabled = false;
         

@@ -11,14 +11,14 @@ public class r6z3chuxian : MonoBehaviour
     
     private float t;
     private GameObject cubee;
-    private cube cubs;
+    private cube cubescript;
     // Start is called before the first frame update
     void Start()
     {
         x = this.gameObject.transform.position.x;
         z= this.gameObject.transform.position.z;
         cubee= GameObject.Find("Cube");
-        cubs = cubee.GetComponent<cube>();
+        cubescript = cubee.GetComponent<cube>();
     }
 
     // Update is called once per frame
@@ -64,6 +64,6 @@ public class r6z3chuxian : MonoBehaviour
     private void OnCollisionExit()
     {
         d = 1;
-        t = cubs.turn;
+        t = cubescript.turn;
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class r7clockmov : MonoBehaviour
 {
     private GameObject cubeI;
-    private cube cusri;
+    private cube cubescript;
 
     public GameObject fenzhen;
     public GameObject shizhen;
@@ -14,7 +14,7 @@ public class r7clockmov : MonoBehaviour
     void Start()
     {
         cubeI = GameObject.Find("Cube");
-        cusri = cubeI.GetComponent<cube>();
+        cubescript = cubeI.GetComponent<cube>();
     }
 
     // Update is called once per frame
@@ -24,7 +24,7 @@ public class r7clockmov : MonoBehaviour
     }
     private void OnTriggerStay()
     {
-        if (k != cusri.turn)
+        if (k != cubescript.turn)
         {
             fenzhen.gameObject.transform.localEulerAngles = fenzhen.transform.localEulerAngles + new Vector3(0, 30, 0);
             t++;
@@ -33,6 +33,6 @@ public class r7clockmov : MonoBehaviour
                 shizhen.gameObject.transform.localEulerAngles = shizhen.transform.localEulerAngles + new Vector3(0, 30, 0);
             }
         }
-        k = cusri.turn;
+        k = cubescript.turn;
     }
 }

@@ -49,7 +49,7 @@ public class r7st : MonoBehaviour
     private float kx;
     private float ky;
     private float kz;
-    private CameraFilterPack_Blur_Movie cammm;
+    private CameraFilterPack_Blur_Movie blur;
     private float vcam;
     private float scs;
     private GameObject sanshi;
@@ -86,7 +86,7 @@ public class r7st : MonoBehaviour
         kz = rr3.transform.position.z;
         planee = GameObject.Find("Plane");
 
-        cammm = cam4.GetComponent<CameraFilterPack_Blur_Movie>();
+        blur = cam4.GetComponent<CameraFilterPack_Blur_Movie>();
 
     }
 
@@ -135,9 +135,9 @@ public class r7st : MonoBehaviour
     {
         if (vcam == 1)
         {  scs++;
-            cammm.Radius = scs;
+            blur.Radius = scs;
             if (scs > 720)
-            { scs--; cammm.Radius = scs; }
+            { scs--; blur.Radius = scs; }
         }
 
         if (d == 1)

@@ -13,7 +13,7 @@ public class tr0771cam : MonoBehaviour
     private float sd = 0;
     private float cami = 0;
 
-    CameraFilterPack_Blur_Movie cammm;
+    CameraFilterPack_Blur_Movie blur;
     private float vcam=0;
     // Start is called before the first frame update
 
@@ -23,17 +23,17 @@ public class tr0771cam : MonoBehaviour
         cam4 = GameObject.Find("Camera4");
         mcam = GameObject.Find("Camera");
         planee = GameObject.Find("Plane");
-        cammm =cam4.GetComponent<CameraFilterPack_Blur_Movie>();
+        blur =cam4.GetComponent<CameraFilterPack_Blur_Movie>();
     }
 
     void FixedUpdate()
     {
     
         if(vcam==1)
-        {cammm.Radius-=10;
-            if(cammm.Radius<11)
+        {blur.Radius-=10;
+            if(blur.Radius<11)
             {
-                cammm.Radius=0;
+                blur.Radius=0;
                 vcam=2;
             }}
         if (c == 1)
