@@ -17,7 +17,7 @@ public class r6z1z2 : MonoBehaviour
     /// </summary>
     public float time = 1f;
 
-    private GameObject thi;
+    private GameObject spinner;
     public Renderer ren;
 
     private GameObject cubeI;
@@ -29,8 +29,8 @@ public class r6z1z2 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        thi = GameObject.Find("other/0124");
-        ren = thi.GetComponent<Renderer>();
+        spinner = GameObject.Find("other/0124");
+        ren = spinner.GetComponent<Renderer>();
 
          cubeI = GameObject.Find("Cube");
          cubescript = cubeI.GetComponent<cube>();
@@ -56,9 +56,9 @@ public class r6z1z2 : MonoBehaviour
        if(k!= cubescript.turn)
         {
             if (cubescript.turn % 2 == 0)
-            { Instantiate(thi, cubeI.transform.position + Vector3.right * 15 + Vector3.right * Random.Range(0, 10) + new Vector3(0, Random.Range(-10, 10), 0), thi.transform.rotation); }
+            { Instantiate(spinner, cubeI.transform.position + Vector3.right * 15 + Vector3.right * Random.Range(0, 10) + new Vector3(0, Random.Range(-10, 10), 0), spinner.transform.rotation); }
             else
-            { Instantiate(thi, cubeI.transform.position + Vector3.forward * 15 + Vector3.forward * Random.Range(0, 10) + new Vector3(0, Random.Range(-10, 10), 0), thi.transform.rotation); }
+            { Instantiate(spinner, cubeI.transform.position + Vector3.forward * 15 + Vector3.forward * Random.Range(0, 10) + new Vector3(0, Random.Range(-10, 10), 0), spinner.transform.rotation); }
         }
         k = cubescript.turn;
     }
